@@ -34,7 +34,8 @@ namespace WELVIVEL
       EMOJI_START,
       EMOJI_END,
       VIB_START,
-      VIB_END
+      VIB_END,
+      ERR
     }
 
     public void setting(ClsSYDAVIA_PARM cParm)
