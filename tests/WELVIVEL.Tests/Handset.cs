@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace WELVIVEL.Tests
+{
+  /// <summary>
+  /// Each test starts from a handset with no settings file, no call counter and none of the registry
+  /// values that the program reads or writes, and reads what the kernel stand-in was told from its log.
+  /// </summary>
+  public abstract class Handset : IDisposable
+  {
+    static readonly string[] UserKeys = { @"Software\Sharp", @"ControlPanel", @"System\State", @"Software\Microsoft\Today" };
+    static readonly string[] MachineKeys = { @"System\State", @"System\Notifications", @"Software\Microsoft", @"System\GDI", @"System\GWE" };
+
+    protected static readonly string ProgramFolder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+    protected static readonly string ConfigFile = Path.Combine(ProgramFolder, "HWZWRO_config.xml");
+    protected static readonly string RingCountFile = Path.Combine(ProgramFolder, "RingCount.xml");
+    protected readonly string LogFile = Path.GetTempFileName();
+    readonly string kernelLog = Path.GetTempFileName();
+
+    protected Handset()
+    {
+      Clean();
+      Environment.SetEnvironmentVariable("COREDLL_LOG", kernelLog);
+      Program.strArg = null;
+    }
+
+    public void Dispose()
+    {
+      Clean();
+      File.Delete(LogFile);
+      File.Delete(kernelLog);
+    }
+
+    static void Clean()
+    {
+      File.Delete(ConfigFile);
+      File.Delete(RingCountFile);
+      foreach (string key in UserKeys)
+        Registry.CurrentUser.DeleteSubKeyTree(key, false);
+      foreach (string key in MachineKeys)
+        Registry.LocalMachine.DeleteSubKeyTree(key, false);
+    }
+
+    /// <summary>What the kernel stand-in was told so far, a line each.</summary>
+    protected string[] Kernel()
+    {
+      return File.ReadAllLines(kernelLog);
+    }
+
+    /// <summary>Settings with logging into this test's own file, written where the program reads them.</summary>
+    protected ClsSYDAVIA_PARM Settings(Action<ClsSYDAVIA_PARM> change = null)
+    {
+      var settings = new ClsSYDAVIA_PARM { log_Value = LogFile };
+      if (change != null)
+        change(settings);
+      settings.WriteConfigFile();
+      return settings;
+    }
+
+    protected static void SetState(string name, object value)
+    {
+      Registry.SetValue(@"HKEY_LOCAL_MACHINE\System\State", name, value);
+    }
+
+    /// <summary>Starts the program as the handset does, with these arguments.</summary>
+    protected static void Start(params string[] args)
+    {
+      try
+      {
+        typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+      }
+      catch (TargetInvocationException e)
+      {
+        throw e.InnerException;
+      }
+    }
+
+    /// <summary>
+    /// Runs <paramref name="start"/> on a thread of its own, where it may run a message loop, and
+    /// plays the user's part: each step is tried twenty times a second until it returns true. The
+    /// run must end by itself, through the program's own closing, once the steps are done.
+    /// </summary>
+    protected static void Run(Action start, params Func<bool>[] steps)
+    {
+      Exception failure = null;
+      int next = 0;
+      DateTime deadline = DateTime.Now.AddSeconds(40);
+      var thread = new Thread(() =>
+      {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+          try
+          {
+            while (next < steps.Length && steps[next]())
+              next++;
+            if (DateTime.Now > deadline)
+              throw new TimeoutException("still running at step " + next);
+          }
+          catch (Exception ex)
+          {
+            failure = failure ?? ex;
+            timer.Stop();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+              form.Close();
+            Application.ExitThread();
+          }
+        };
+        ThreadExceptionEventHandler onError = (s, e) => { failure = failure ?? e.Exception; Application.ExitThread(); };
+        Application.ThreadException += onError;
+        timer.Start();
+        try
+        {
+          start();
+        }
+        catch (Exception ex)
+        {
+          failure = failure ?? ex;
+        }
+        timer.Dispose();
+        Application.ThreadException -= onError;
+      });
+      thread.Start();
+      Assert.True(thread.Join(60000), "the program did not end");
+      if (failure != null)
+        throw new Exception("failed at step " + next, failure);
+      Assert.True(next == steps.Length, "the program ended before step " + next);
+    }
+
+    /// <summary>The open form of this type, or null.</summary>
+    protected static T Open<T>() where T : Form
+    {
+      return Application.OpenForms.OfType<T>().LastOrDefault();
+    }
+
+    protected static T Find<T>(Form form, string name) where T : Control
+    {
+      return (T)form.Controls.Find(name, true).Single();
+    }
+
+    /// <summary>Clicks the button with this text on the open dialog, where there is one.</summary>
+    protected static bool Answer(string buttonText)
+    {
+      foreach (Form form in Application.OpenForms)
+      {
+        Button button = AllButtons(form).FirstOrDefault(b => b.Text == buttonText);
+        if (button != null)
+        {
+          button.PerformClick();
+          return true;
+        }
+      }
+      return false;
+    }
+
+    static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
+    {
+      foreach (Control child in parent.Controls)
+      {
+        if (child is Button)
+          yield return (Button)child;
+        foreach (Button button in AllButtons(child))
+          yield return button;
+      }
+    }
+  }
+}
