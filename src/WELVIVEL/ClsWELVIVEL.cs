@@ -75,7 +75,7 @@ namespace WELVIVEL
         try
         {
           rRegKey = Registry.CurrentUser.CreateSubKey(
-            @"\Software\Sharp\Shoin");
+            @"Software\Sharp\Shoin");
 
           // The read result is unused, but a missing EmojiPermission value throws here, so the
           // write below is skipped and only the key is closed.
@@ -114,7 +114,7 @@ namespace WELVIVEL
         try
         {
           rRegKey = Registry.CurrentUser.CreateSubKey(
-            @"\ControlPanel\Sounds\RingTone1");
+            @"ControlPanel\Sounds\RingTone1");
 
           // A missing Script value throws here and skips the write of Vib_Value.
           var Value = rRegKey.GetValue("Script").ToString();
@@ -172,12 +172,12 @@ namespace WELVIVEL
       try
       {
         rRegKeyBattery = Registry.CurrentUser.CreateSubKey(
-          @"\ControlPanel\Backlight");
+          @"ControlPanel\Backlight");
 
         var Battery = rRegKeyBattery.GetValue("BatteryBrightness").ToString();
 
         rRegKeyExt = Registry.CurrentUser.CreateSubKey(
-          @"\ControlPanel\Backlight");
+          @"ControlPanel\Backlight");
 
         var Ext = rRegKeyExt.GetValue("ExternalBrightness").ToString();
 
@@ -249,7 +249,7 @@ namespace WELVIVEL
       try
       {
         rRegKey = Registry.CurrentUser.CreateSubKey(
-          @"\ControlPanel\Sounds\RingTone1");
+          @"ControlPanel\Sounds\RingTone1");
 
         strRing = rRegKey.GetValue("Sound").ToString();
       }
