@@ -95,8 +95,12 @@ namespace WELVIVEL.Tests
       var thread = new Thread(() =>
       {
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        bool busy = false;
         timer.Tick += (s, e) =>
         {
+          if (busy)
+            return;
+          busy = true;
           try
           {
             while (next < steps.Length && steps[next]())
@@ -112,6 +116,7 @@ namespace WELVIVEL.Tests
               form.Close();
             Application.ExitThread();
           }
+          busy = false;
         };
         ThreadExceptionEventHandler onError = (s, e) => { failure = failure ?? e.Exception; Application.ExitThread(); };
         Application.ThreadException += onError;
@@ -128,9 +133,10 @@ namespace WELVIVEL.Tests
         Application.ThreadException -= onError;
       });
       thread.Start();
-      Assert.True(thread.Join(60000), "the program did not end");
+      bool ended = thread.Join(60000);
       if (failure != null)
         throw new Exception("failed at step " + next, failure);
+      Assert.True(ended, "the program did not end");
       Assert.True(next == steps.Length, "the program ended before step " + next);
     }
 
@@ -145,12 +151,25 @@ namespace WELVIVEL.Tests
       return (T)form.Controls.Find(name, true).Single();
     }
 
+    /// <summary>What the window manager does when the user brings the form to the front; Xvfb has none.</summary>
+    protected static void Activate(Form form)
+    {
+      typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>Clicks as the user does, from the message loop, so that a dialog it opens can be answered.</summary>
+    protected static bool Click(Control control, Action click)
+    {
+      control.BeginInvoke(click);
+      return true;
+    }
+
     /// <summary>Clicks the button with this text on the open dialog, where there is one.</summary>
     protected static bool Answer(string buttonText)
     {
       foreach (Form form in Application.OpenForms)
       {
-        Button button = AllButtons(form).FirstOrDefault(b => b.Text == buttonText);
+        Button button = All<Button>(form).FirstOrDefault(b => b.Text == buttonText);
         if (button != null)
         {
           button.PerformClick();
@@ -160,14 +179,25 @@ namespace WELVIVEL.Tests
       return false;
     }
 
-    static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
+    /// <summary>Types the path into the open file dialog and confirms it, where there is one.</summary>
+    protected static bool ChooseFile(string path)
+    {
+      Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
+      if (dialog == null)
+        return false;
+      All<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+      All<Button>(dialog).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+      return true;
+    }
+
+    protected static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
     {
       foreach (Control child in parent.Controls)
       {
-        if (child is Button)
-          yield return (Button)child;
-        foreach (Button button in AllButtons(child))
-          yield return button;
+        if (child is T)
+          yield return (T)child;
+        foreach (T inner in All<T>(child))
+          yield return inner;
       }
     }
   }
