@@ -78,7 +78,7 @@ namespace WELVIVEL.Tests
       }
       catch (TargetInvocationException e)
       {
-        throw e.InnerException;
+        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
       }
     }
 

@@ -53,6 +53,7 @@ namespace WELVIVEL.Tests
         if (main == null || !main.Visible)
           return false;
         shown = Find<Label>(main, "lbl_f1_TEL").Text;
+        Assert.False(Find<Button>(main, "button2").Visible);
         main.Close();
         return true;
       });
