@@ -106,7 +106,7 @@ namespace WELVIVEL.Tests
             while (next < steps.Length && steps[next]())
               next++;
             if (DateTime.Now > deadline)
-              throw new TimeoutException("still running at step " + next);
+              throw new TimeoutException("still running at step " + next + ", open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
           }
           catch (Exception ex)
           {
@@ -136,7 +136,7 @@ namespace WELVIVEL.Tests
       bool ended = thread.Join(60000);
       if (failure != null)
         throw new Exception("failed at step " + next, failure);
-      Assert.True(ended, "the program did not end");
+      Assert.True(ended, "the program did not end, open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
       Assert.True(next == steps.Length, "the program ended before step " + next);
     }
 
