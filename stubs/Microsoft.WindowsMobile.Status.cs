@@ -49,7 +49,19 @@ namespace Microsoft.WindowsMobile.Status
 
     public object CurrentValue
     {
-      get { return Registry.GetValue(key, valueName, null); }
+      get { return Read(key, valueName); }
+    }
+
+    /// <summary>
+    /// Opens the key afresh and closes it again: Mono reloads a key from disk only once nothing in
+    /// the process holds it open, and so sees what another process wrote.
+    /// </summary>
+    internal static object Read(string key, string valueName)
+    {
+      int split = key.IndexOf('\\');
+      RegistryKey root = key.Substring(0, split) == "HKEY_LOCAL_MACHINE" ? Registry.LocalMachine : Registry.CurrentUser;
+      using (RegistryKey opened = root.OpenSubKey(key.Substring(split + 1)))
+        return opened == null ? null : opened.GetValue(valueName);
     }
 
     public event ChangeEventHandler Changed
@@ -145,7 +157,7 @@ namespace Microsoft.WindowsMobile.Status
 
     public static bool PhoneCallTalking
     {
-      get { return Equals(Registry.GetValue(StateKey, "PhoneCallTalking", null), 1); }
+      get { return Equals(Read(StateKey, "PhoneCallTalking"), 1); }
     }
   }
 }
