@@ -16,7 +16,8 @@ namespace WELVIVEL.Tests
   public abstract class Handset : IDisposable
   {
     static readonly string[] UserKeys = { @"Software\Sharp", @"ControlPanel", @"System\State", @"Software\Microsoft\Today" };
-    static readonly string[] MachineKeys = { @"System\State", @"System\Notifications", @"Software\Microsoft", @"System\GDI", @"System\GWE" };
+    static readonly string[] MachineKeys = { @"System\State", @"System\Notifications", @"Software\Microsoft", @"System\GDI", @"System\GWE", @"nls" };
+    static readonly string[] Parents = { @"Software\Microsoft", @"Software", @"System", @"ControlPanel" };
 
     protected static readonly string ProgramFolder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
     protected static readonly string ConfigFile = Path.Combine(ProgramFolder, "HWZWRO_config.xml");
@@ -46,6 +47,11 @@ namespace WELVIVEL.Tests
         Registry.CurrentUser.DeleteSubKeyTree(key, false);
       foreach (string key in MachineKeys)
         Registry.LocalMachine.DeleteSubKeyTree(key, false);
+      foreach (RegistryKey hive in new[] { Registry.CurrentUser, Registry.LocalMachine })
+        foreach (string key in Parents)
+          using (RegistryKey parent = hive.OpenSubKey(key))
+            if (parent != null && parent.SubKeyCount == 0 && parent.ValueCount == 0)
+              hive.DeleteSubKey(key);
     }
 
     /// <summary>What the kernel stand-in was told so far, a line each.</summary>
