@@ -97,8 +97,9 @@ namespace Microsoft.WindowsMobile.Gestures
         return;
       // Client coordinates move with the control, so the pointer's travel on the screen is the
       // distance from the last point plus how far the control itself has moved since then.
-      Point screen = ((Control)sender).PointToScreen(e.Location);
-      Point before = ((Control)sender).PointToScreen(last);
+      var control = (Control)sender;
+      Point screen = control.PointToScreen(e.Location);
+      Point before = control.PointToScreen(last);
       int dx = screen.X - before.X, dy = screen.Y - before.Y;
       if (dx == 0 && dy == 0)
         return;
@@ -108,7 +109,7 @@ namespace Microsoft.WindowsMobile.Gestures
       moved = true;
       sinceLast.Restart();
       Raise(Pan, new GestureEventArgs(GestureState.None, e.Location));
-      last = ((Control)sender).PointToClient(screen);
+      last = control.PointToClient(screen);
     }
 
     void OnMouseUp(object sender, MouseEventArgs e)
