@@ -61,13 +61,12 @@ namespace WELVIVEL.Tests
     }
 
     /// <summary>Settings with logging into this test's own file, written where the program reads them.</summary>
-    protected ClsSYDAVIA_PARM Settings(Action<ClsSYDAVIA_PARM> change = null)
+    protected void Settings(Action<ClsSYDAVIA_PARM> change = null)
     {
       var settings = new ClsSYDAVIA_PARM { log_Value = LogFile };
       if (change != null)
         change(settings);
       settings.WriteConfigFile();
-      return settings;
     }
 
     protected static void SetState(string name, object value)
@@ -112,7 +111,7 @@ namespace WELVIVEL.Tests
             while (next < steps.Length && steps[next]())
               next++;
             if (DateTime.Now > deadline)
-              throw new TimeoutException("still running at step " + next + ", open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
+              throw new TimeoutException("still running at step " + next + ", open: " + OpenForms());
           }
           catch (Exception ex)
           {
@@ -142,8 +141,20 @@ namespace WELVIVEL.Tests
       bool ended = thread.Join(60000);
       if (failure != null)
         throw new Exception("failed at step " + next, failure);
-      Assert.True(ended, "the program did not end, open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
+      Assert.True(ended, "the program did not end, open: " + OpenForms());
       Assert.True(next == steps.Length, "the program ended before step " + next);
+    }
+
+    static string OpenForms()
+    {
+      return string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)")));
+    }
+
+    /// <summary>The open form of this type, once it is on the screen, or null.</summary>
+    protected static T Shown<T>() where T : Form
+    {
+      T form = Open<T>();
+      return form != null && form.Visible ? form : null;
     }
 
     /// <summary>The open form of this type, or null.</summary>

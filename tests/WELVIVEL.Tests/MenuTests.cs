@@ -36,7 +36,7 @@ namespace WELVIVEL.Tests
     /// <summary>Starts the program with no argument and clicks the main menu's item at this index.</summary>
     static Func<bool> Menu(int item)
     {
-      return () => Open<Frm_Main>() != null && Open<Frm_Main>().Visible
+      return () => Shown<Frm_Main>() != null
         && Click(Open<Frm_Main>(), () => Open<Frm_Main>().Menu.MenuItems[0].MenuItems[item].PerformClick());
     }
 
@@ -61,8 +61,8 @@ namespace WELVIVEL.Tests
       bool told = false;
       Run(() => Start(), Menu(1), () =>
       {
-        Frm_kotei f = Open<Frm_kotei>();
-        if (f == null || !f.Visible)
+        Frm_kotei f = Shown<Frm_kotei>();
+        if (f == null)
           return false;
         Assert.True(Find<CheckBox>(f, "chk_Cleartype_OnOff").Checked);
         Assert.True(Find<CheckBox>(f, "chk_CleartypeIE_OnOff").Checked);
@@ -89,8 +89,8 @@ namespace WELVIVEL.Tests
         return told;
       }, () => Open<Frm_kotei>() == null, Menu(1), () =>
       {
-        Frm_kotei f = Open<Frm_kotei>();
-        if (f == null || !f.Visible)
+        Frm_kotei f = Shown<Frm_kotei>();
+        if (f == null)
           return false;
         Assert.False(Find<CheckBox>(f, "chk_Cleartype_OnOff").Checked);
         Assert.Equal(3, Find<ComboBox>(f, "cmb_TitleDate").SelectedIndex);
@@ -121,8 +121,8 @@ namespace WELVIVEL.Tests
       Settings();
       Run(() => Start(), Menu(1), () =>
       {
-        Frm_kotei f = Open<Frm_kotei>();
-        if (f == null || !f.Visible)
+        Frm_kotei f = Shown<Frm_kotei>();
+        if (f == null)
           return false;
         Assert.Equal(-1, Find<ComboBox>(f, "cmb_TitleDate").SelectedIndex);
         Assert.False(Find<CheckBox>(f, "chk_Cleartype_OnOff").Checked);
@@ -148,7 +148,7 @@ namespace WELVIVEL.Tests
       File.WriteAllText(chosen, "");
       Settings();
       Run(() => Start(), Menu(1),
-        () => Open<Frm_kotei>() != null && Open<Frm_kotei>().Visible && Click(Open<Frm_kotei>(), Find<Button>(Open<Frm_kotei>(), "btn_Left_path").PerformClick),
+        () => Shown<Frm_kotei>() != null && Click(Open<Frm_kotei>(), Find<Button>(Open<Frm_kotei>(), "btn_Left_path").PerformClick),
         () => ChooseFile(chosen),
         () => Find<TextBox>(Open<Frm_kotei>(), "txt_Left_path").Text == chosen && Click(Open<Frm_kotei>(), Open<Frm_kotei>().Close),
         Exit());
@@ -171,8 +171,8 @@ namespace WELVIVEL.Tests
       string shown = null;
       Run(() => Start(), Menu(5), () =>
       {
-        FrmVer f = Open<FrmVer>();
-        if (f == null || !f.Visible)
+        FrmVer f = Shown<FrmVer>();
+        if (f == null)
           return false;
         shown = Find<Label>(f, "lbl_Version").Text;
         f.Close();
@@ -185,13 +185,13 @@ namespace WELVIVEL.Tests
     public void ExitAndStopEndTheProgramAfterApplyingTheSettings()
     {
       Settings();
-      Run(() => Start(), () => Open<Frm_Main>() != null && Open<Frm_Main>().Visible, Exit());
+      Run(() => Start(), () => Shown<Frm_Main>() != null, Exit());
       Assert.True(Microsoft.WindowsMobile.Status.SystemState.IsApplicationLauncherEnabled("WELVIVEL_Phone"));
 
       Microsoft.WindowsMobile.Status.SystemState.DisableApplicationLauncher("WELVIVEL_Phone");
       SetState("PhoneHomeNumber", "09012345678");
       SetState("PhoneCallTalking", 0);
-      Run(() => Start("phone"), () => Open<Frm_Main>() != null && Open<Frm_Main>().Visible
+      Run(() => Start("phone"), () => Shown<Frm_Main>() != null
         && Click(Open<Frm_Main>(), Find<Button>(Open<Frm_Main>(), "button1").PerformClick));
       Assert.True(Microsoft.WindowsMobile.Status.SystemState.IsApplicationLauncherEnabled("WELVIVEL_Phone"));
     }

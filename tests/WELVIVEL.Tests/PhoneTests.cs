@@ -17,8 +17,8 @@ namespace WELVIVEL.Tests
 
     static bool Counting()
     {
-      Frm_Main main = Open<Frm_Main>();
-      return main != null && main.Visible && Find<Label>(main, "lblcountDown").Text != "";
+      Frm_Main main = Shown<Frm_Main>();
+      return main != null && Find<Label>(main, "lblcountDown").Text != "";
     }
 
     string[] Vibrator()
@@ -69,8 +69,8 @@ namespace WELVIVEL.Tests
       Run(() => Start("phone"),
         () =>
         {
-          Frm_Main main = Open<Frm_Main>();
-          if (main == null || !main.Visible)
+          Frm_Main main = Shown<Frm_Main>();
+          if (main == null)
             return false;
           Assert.False(File.Exists(RingCountFile));
           Assert.Equal("", Find<Label>(main, "lblcountDown").Text);

@@ -18,7 +18,7 @@ namespace WELVIVEL.Tests
     static void OnSettings(params Func<Frm_Setting, bool>[] steps)
     {
       Run(() => Application.Run(new Frm_Setting()),
-        new Func<bool>[] { () => Open<Frm_Setting>() != null && Open<Frm_Setting>().Visible }
+        new Func<bool>[] { () => Shown<Frm_Setting>() != null }
           .Concat(steps.Select(step => (Func<bool>)(() => step(Open<Frm_Setting>()))))
           .Concat(new Func<bool>[] { () => Application.OpenForms.Count == 1 && Click(Open<Frm_Setting>(), () => { Open<Frm_Setting>().Close(); Application.ExitThread(); }) })
           .ToArray());
@@ -65,12 +65,12 @@ namespace WELVIVEL.Tests
       Guid chosen = new VelviZa.ClsSIP().GetSIPList()[2].guid;
       string shown = null;
       Run(() => Start(),
-        () => Open<Frm_Main>() != null && Open<Frm_Main>().Visible
+        () => Shown<Frm_Main>() != null
           && Click(Open<Frm_Main>(), () => Open<Frm_Main>().Menu.MenuItems[0].MenuItems[0].PerformClick()),
         () =>
         {
-          Frm_Setting f = Open<Frm_Setting>();
-          if (f == null || !f.Visible)
+          Frm_Setting f = Shown<Frm_Setting>();
+          if (f == null)
             return false;
           Find<TextBox>(f, "txt_s1_vib").Text = "v1w1";
           Find<NumericUpDown>(f, "num_s1_will").Value = 100;

@@ -49,8 +49,8 @@ namespace WELVIVEL.Tests
       string shown = null;
       Run(() => Start(), () =>
       {
-        Frm_Main main = Open<Frm_Main>();
-        if (main == null || !main.Visible)
+        Frm_Main main = Shown<Frm_Main>();
+        if (main == null)
           return false;
         shown = Find<Label>(main, "lbl_f1_TEL").Text;
         Assert.False(Find<Button>(main, "button2").Visible);
