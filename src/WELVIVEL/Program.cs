@@ -57,6 +57,7 @@ namespace WELVIVEL
 
               cPack.setting(HWParm);
               Application.Exit();
+              return;
             }
             break;
           //ユーザ権限が無い時にHKLMの書込み権限が無いのでHKEY_LOCAL_MACHINEにしない！！！
