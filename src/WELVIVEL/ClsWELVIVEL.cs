@@ -102,7 +102,7 @@ namespace WELVIVEL
         state = new RegistryState(@"HKEY_CURRENT_USER\Software\Sharp\Shoin", "EmojiPermission");
         // Registryを設定してからアプリケーションを登録する　　2017.04.19
         if (RegistryState.IsApplicationLauncherEnabled("WELVIVEL_emoji"))
-          state.DisableApplicationLauncher();
+          RegistryState.DisableApplicationLauncher("WELVIVEL_emoji");
         // Any later change to EmojiPermission starts this executable with the argument "emoji",
         // which Program handles by rewriting settings and exiting.
         state.EnableApplicationLauncher("WELVIVEL_emoji", curAppName, "emoji");
@@ -138,7 +138,7 @@ namespace WELVIVEL
         state = new RegistryState(@"HKEY_CURRENT_USER\ControlPanel\Sounds\RingTone1", "Script");
         // Registryを設定してからアプリケーションを登録する　　2017.04.19
         if (RegistryState.IsApplicationLauncherEnabled("WELVIVEL_ring"))
-          state.DisableApplicationLauncher();
+          RegistryState.DisableApplicationLauncher("WELVIVEL_ring");
         // A change to the ringtone Script starts this executable with "ring"; setting() rewrites
         // Script, and the launcher is registered only after that write.
         state.EnableApplicationLauncher("WELVIVEL_ring", curAppName, "ring");

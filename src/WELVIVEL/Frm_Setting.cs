@@ -155,7 +155,7 @@ namespace WELVIVEL
             // This re-registers it on every save instead of failing on a duplicate.
             if (RegistryState.IsApplicationLauncherEnabled(szNotificationName))
             {
-                state.DisableApplicationLauncher();
+                RegistryState.DisableApplicationLauncher(szNotificationName);
             }
             state.EnableApplicationLauncher(szNotificationName);
             RegistryKey oKey = null;
