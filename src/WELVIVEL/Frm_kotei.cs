@@ -131,7 +131,7 @@ namespace WELVIVEL
             {
                 try
                 {
-                    regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettinges");
+                    regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettings");
                     regKey.SetValue("OffOnRotation", 0, RegistryValueKind.DWord);
                     regKey.Close();
                 }
@@ -147,7 +147,7 @@ namespace WELVIVEL
             {
                 try
                 {
-                    regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettinges");
+                    regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettings");
                     regKey.SetValue("OffOnRotation", 1, RegistryValueKind.DWord);
                     regKey.Close();
                 }
@@ -446,7 +446,7 @@ namespace WELVIVEL
             chk_CleartypeLand_OnOff.Checked = false;
             try
             {
-                regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettinges");
+                regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\ClearTypeSettings");
                 string Result = regKey.GetValue("OffOnRotation").ToString();
                 if (Result == "0")
                 {

@@ -13,7 +13,7 @@ namespace WELVIVEL.Tests
     // opened under another spelling, or through Registry.GetValue, apart.
     const string Shell = @"Software\\Microsoft\\Shell";
     const string Internet = @"Software\\Microsoft\\Windows\\CurrentVersion\\InternetSettings";
-    const string ClearTypeSettings = @"System\\GDI\\ClearTypeSettinges";
+    const string ClearTypeSettings = @"System\\GDI\\ClearTypeSettings";
     const string Today = @"Software\\Microsoft\\Today";
     const string Animation = @"System\\GWE";
     const string Rotation = @"System\\GDI\\Rotation";
