@@ -129,10 +129,11 @@ namespace VelviZa
             // calls from adding duplicates.
             sipList.Clear();
             IMENUMPROC imenuProc = new IMENUMPROC(SipEnumIMProc);
-            // The delegate must stay alive until SipEnumIM returns; the local variable holds it
-            // during the synchronous enumeration.
+            // The delegate must stay alive until SipEnumIM returns; the function pointer does not
+            // hold it, so GC.KeepAlive does.
             IntPtr pimenuProcPtr = Marshal.GetFunctionPointerForDelegate(imenuProc);
             SipEnumIM(pimenuProcPtr);
+            GC.KeepAlive(imenuProc);
             return (SIPLIST[])sipList.ToArray(typeof(SIPLIST));
         }
         #endregion
