@@ -198,6 +198,7 @@ namespace WELVIVEL
                 }
                 catch
                 {
+                    System.Windows.Forms.MessageBox.Show("設定ファイルを保存できませんでした");
                 }
                 finally
                 {
