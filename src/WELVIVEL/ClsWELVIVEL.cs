@@ -252,6 +252,7 @@ namespace WELVIVEL
           @"ControlPanel\Sounds\RingTone1");
 
         strRing = rRegKey.GetValue("Sound").ToString();
+        rRegKey.Close();
       }
       catch
       {
@@ -310,6 +311,7 @@ namespace WELVIVEL
         // 値の設定
         rRegKey.SetValue("Count", 5, (RegistryValueKind)RegistryValueKind.DWord);
         rRegKey.SetValue("Count", int.Parse(Value), (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKey.Close();
       }
       catch
       {

@@ -163,8 +163,9 @@ namespace WELVIVEL
             {
                 oKey = Registry.CurrentUser.CreateSubKey(SubKey);
                 // Reads the watched value back. A missing value makes ToString throw, and the
-                // catch closes the key. On success the key is left open.
+                // catch closes the key.
                 string str = oKey.GetValue(ValueName).ToString();
+                oKey.Close();
             }
             catch { if (oKey != null) oKey.Close(); }
             // Disposes the gesture context before the form. Nothing may use agc after this.
