@@ -305,6 +305,7 @@ namespace WELVIVEL
                     regKey = Registry.CurrentUser.CreateSubKey("Software\\\\Microsoft\\\\Today\\\\Keys\\\\112");
                     regKey.SetValue("", txt_Left_Title.Text, RegistryValueKind.String);
                     regKey.SetValue("Open", txt_Left_path.Text, RegistryValueKind.String);
+                    regKey.Close();
                 }
                 catch
                 {
@@ -319,10 +320,11 @@ namespace WELVIVEL
                 try
                 {
                     regKey = Registry.CurrentUser.CreateSubKey("Software\\\\Microsoft\\\\Today\\\\Keys\\\\112");
-                    // DeleteValue throws when the value is absent. If the default value is already
-                    // missing, the exception skips the deletion of "Open" as well.
-                    regKey.DeleteValue("");
-                    regKey.DeleteValue("Open");
+                    // A value that is already absent is passed over, so "Open" is deleted even
+                    // where the default value is missing.
+                    regKey.DeleteValue("", false);
+                    regKey.DeleteValue("Open", false);
+                    regKey.Close();
                 }
                 catch
                 {
@@ -343,6 +345,7 @@ namespace WELVIVEL
                     regKey = Registry.CurrentUser.CreateSubKey("Software\\\\Microsoft\\\\Today\\\\Keys\\\\113");
                     regKey.SetValue("", txt_Right_Title.Text, RegistryValueKind.String);
                     regKey.SetValue("Open", txt_Right_path.Text, RegistryValueKind.String);
+                    regKey.Close();
                 }
                 catch
                 {
@@ -357,8 +360,9 @@ namespace WELVIVEL
                 try
                 {
                     regKey = Registry.CurrentUser.CreateSubKey("Software\\\\Microsoft\\\\Today\\\\Keys\\\\113");
-                    regKey.DeleteValue("");
-                    regKey.DeleteValue("Open");
+                    regKey.DeleteValue("", false);
+                    regKey.DeleteValue("Open", false);
+                    regKey.Close();
                 }
                 catch
                 {
@@ -397,6 +401,7 @@ namespace WELVIVEL
                 {
                     chk_Cleartype_OnOff.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -410,6 +415,7 @@ namespace WELVIVEL
             {
                 regKey = Registry.LocalMachine.CreateSubKey("System\\\\GDI\\\\CLEARTYPE");
                 string Result = regKey.GetValue("").ToString();
+                regKey.Close();
             }
             catch
             {
@@ -431,6 +437,7 @@ namespace WELVIVEL
                 {
                     chk_CleartypeIE_OnOff.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -452,6 +459,7 @@ namespace WELVIVEL
                 {
                     chk_CleartypeLand_OnOff.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -476,6 +484,7 @@ namespace WELVIVEL
                 // exception is caught and the index stays -1, so button1_Click then leaves TBOpt
                 // unchanged.
                 cmb_TitleDate.SelectedIndex = int.Parse(Result);
+                regKey.Close();
             }
             catch
             {
@@ -489,6 +498,7 @@ namespace WELVIVEL
             {
                 regKey = Registry.LocalMachine.CreateSubKey("nls\\\\overrides");
                 string Result = regKey.GetValue("SSDte").ToString();
+                regKey.Close();
             }
             catch
             {
@@ -509,6 +519,7 @@ namespace WELVIVEL
                 {
                     chk_Title_bar.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -529,6 +540,7 @@ namespace WELVIVEL
                 {
                     chk_window_ani.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -551,6 +563,7 @@ namespace WELVIVEL
                 {
                     chk_lotate.Checked = true;
                 }
+                regKey.Close();
             }
             catch
             {
@@ -572,6 +585,7 @@ namespace WELVIVEL
                 this.txt_Left_Title.Text = Result;
                 string S_Result = regKey.GetValue("Open").ToString();
                 this.txt_Left_path.Text = S_Result;
+                regKey.Close();
             }
             catch
             {
@@ -593,6 +607,7 @@ namespace WELVIVEL
                 this.txt_Right_Title.Text = Result;
                 string S_Result = regKey.GetValue("Open").ToString();
                 this.txt_Right_path.Text = S_Result;
+                regKey.Close();
             }
             catch
             {
