@@ -82,7 +82,7 @@ namespace WELVIVEL
           var Value = rRegKey.GetValue("EmojiPermission").ToString();
 
           // 値の設定
-          rRegKey.SetValue("EmojiPermission", (uint)1, (RegistryValueKind)RegistryValueKind.DWord);
+          rRegKey.SetValue("EmojiPermission", (uint)1, RegistryValueKind.DWord);
 
           // レジストリのクローズ
           rRegKey.Close();
@@ -120,7 +120,7 @@ namespace WELVIVEL
           var Value = rRegKey.GetValue("Script").ToString();
 
           // 値の設定
-          rRegKey.SetValue("Script", cParm.Vib_Value, (RegistryValueKind)RegistryValueKind.String);
+          rRegKey.SetValue("Script", cParm.Vib_Value, RegistryValueKind.String);
 
           // レジストリのクローズ
           rRegKey.Close();
@@ -182,21 +182,21 @@ namespace WELVIVEL
         var Ext = rRegKeyExt.GetValue("ExternalBrightness").ToString();
 
         // 値の設定
-        rRegKeyBattery.SetValue("BatteryBrightness", 0, (RegistryValueKind)RegistryValueKind.DWord);
-        rRegKeyExt.SetValue("ExternalBrightness", 0, (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKeyBattery.SetValue("BatteryBrightness", 0, RegistryValueKind.DWord);
+        rRegKeyExt.SetValue("ExternalBrightness", 0, RegistryValueKind.DWord);
 
         cWMAPI.BacklightChange();
         System.Threading.Thread.Sleep(1000);
 
-        rRegKeyBattery.SetValue("BatteryBrightness", 5, (RegistryValueKind)RegistryValueKind.DWord);
-        rRegKeyExt.SetValue("ExternalBrightness", 5, (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKeyBattery.SetValue("BatteryBrightness", 5, RegistryValueKind.DWord);
+        rRegKeyExt.SetValue("ExternalBrightness", 5, RegistryValueKind.DWord);
         cWMAPI.BacklightChange();
         System.Threading.Thread.Sleep(1000);
 
         // The saved brightness strings are parsed back to restore the original levels; a
         // non-numeric value jumps to the catch and leaves the backlight at 5.
-        rRegKeyBattery.SetValue("BatteryBrightness", int.Parse(Battery), (RegistryValueKind)RegistryValueKind.DWord);
-        rRegKeyExt.SetValue("ExternalBrightness", int.Parse(Ext), (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKeyBattery.SetValue("BatteryBrightness", int.Parse(Battery), RegistryValueKind.DWord);
+        rRegKeyExt.SetValue("ExternalBrightness", int.Parse(Ext), RegistryValueKind.DWord);
         cWMAPI.BacklightChange();
 
         // レジストリのクローズ
@@ -302,15 +302,15 @@ namespace WELVIVEL
         var Value = rRegKey.GetValue("Count").ToString();
 
         // 値の設定
-        rRegKey.SetValue("Count", 0, (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKey.SetValue("Count", 0, RegistryValueKind.DWord);
 
         // The unread count stays at 0 for the given time; writing 5 and then the saved value
         // triggers a change notification before the original count is restored.
         System.Threading.Thread.Sleep(intSecond);
 
         // 値の設定
-        rRegKey.SetValue("Count", 5, (RegistryValueKind)RegistryValueKind.DWord);
-        rRegKey.SetValue("Count", int.Parse(Value), (RegistryValueKind)RegistryValueKind.DWord);
+        rRegKey.SetValue("Count", 5, RegistryValueKind.DWord);
+        rRegKey.SetValue("Count", int.Parse(Value), RegistryValueKind.DWord);
         rRegKey.Close();
       }
       catch
