@@ -235,8 +235,6 @@ namespace WELVIVEL
     {
       uint volume = 0;
       waveOutGetVolume(System.IntPtr.Zero, ref volume);
-      // msvol is computed but never passed on; ivol itself goes to the mixer.
-      int msvol = ivol / 100;     //Sippa WMと携帯音量の関係が１００倍関係にあるから
 
       // The uint packs both channel volumes, so the caller's value is sent as is.
       waveOutSetVolume(System.IntPtr.Zero, (uint)ivol);
@@ -330,7 +328,6 @@ namespace WELVIVEL
 
       LED.NLED_COUNT_INFO countInfo = new LED.NLED_COUNT_INFO();
       LED.NLedGetDeviceInfo(LED.InfoID.NLED_COUNT, countInfo);
-      int cLeds = countInfo.cLeds;
 
       LED.NLED_SETTINGS_INFO status = new LED.NLED_SETTINGS_INFO();
       // LED 0 is switched on and off; the LED count read above is not used.

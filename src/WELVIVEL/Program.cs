@@ -14,7 +14,6 @@ namespace WELVIVEL
     static void Main(string[] args)
     {
       // The wait cursor is cleared at once so the device does not show it while startup runs.
-      Cursor curCursor = Cursor.Current;
       Cursor.Current = null;
 
       VelviZa.ClsSIP cSIP = new VelviZa.ClsSIP();
