@@ -115,7 +115,7 @@ namespace WELVIVEL
             this.AutoScrollPosition = new Point(0, 0);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_hozon_Click(object sender, EventArgs e)
         {
             ClsSYDAVIA_PARM w_parm = new ClsSYDAVIA_PARM();
             w_parm.ToWillcom_Vib_OnOff = this.chk_s1_will.Checked;
@@ -268,7 +268,7 @@ namespace WELVIVEL
             waveOutSetVolume(IntPtr.Zero, Volume);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_s1_log_Click(object sender, EventArgs e)
         {
             saveFileDialog1.FileName = "WelviVel.log";
             saveFileDialog1.Filter =
@@ -474,7 +474,7 @@ namespace WELVIVEL
             this.btn_hozon.Size = new System.Drawing.Size(224, 53);
             this.btn_hozon.TabIndex = 1;
             this.btn_hozon.Text = "設定保存";
-            this.btn_hozon.Click += new System.EventHandler(this.button1_Click);
+            this.btn_hozon.Click += new System.EventHandler(this.btn_hozon_Click);
             // 
             // panel1
             // 
@@ -650,7 +650,7 @@ namespace WELVIVEL
             this.btn_s1_log.Size = new System.Drawing.Size(56, 27);
             this.btn_s1_log.TabIndex = 20;
             this.btn_s1_log.Text = "参照";
-            this.btn_s1_log.Click += new System.EventHandler(this.button2_Click);
+            this.btn_s1_log.Click += new System.EventHandler(this.btn_s1_log_Click);
             // 
             // txt_s1_log
             // 
